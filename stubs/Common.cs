@@ -64,8 +64,6 @@ namespace Common.Configurator
     {
         string Error { get; }
 
-        TResult Result { get; }
-
         bool CanExecute(BaseConfigurator configurator);
 
         void Execute(IFeatureResolver<TFeature> resolver);
